@@ -3,7 +3,7 @@ using UnityEngine.SceneManagement;
 
 public class GameManager : MonoBehaviour
 {
-    bool gamHasEnded = false;
+    bool gameHasEnded = false;
     public PlayerMovement movement;
     public GameObject CompleteLevelUI;
     public GameObject Soal2;
@@ -57,9 +57,9 @@ public class GameManager : MonoBehaviour
     {
         // Repeated calls schedule just one restart; the flag is never reset here because reloading
         // the scene replaces this object.
-        if(gamHasEnded == false)
+        if(gameHasEnded == false)
         {
-            gamHasEnded = true;
+            gameHasEnded = true;
             // Invoke finds Restart by name, so renaming it stops the reload without a compile
             // error.
             Invoke("Restart", restartDelay);
